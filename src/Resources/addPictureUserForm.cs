@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+
+namespace MiraTra.Resources
+{
+    public partial class addPictureUserForm : UserSelectionForm
+    {
+        public addPictureUserForm()
+        {
+            InitializeComponent();
+        }
+
+        private void buttonBrowse_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    textBoxFile.Text = dialog.FileName;
+                }
+            }
+        }
+
+        public static new InputBoxResult Show(bool readOnly)
+        {
+            using (addPictureUserForm f = new addPictureUserForm())
+            {
+                InputBoxResult r = f.run(readOnly);
+                r.File = f.textBoxFile.Text;
+                // the user is registered here; the picture is stored against this id
+                if (r.OK && r.Text != "")
+                {
+                    r.UserId = SoldevexDB.getDB().addUser(r.Text);
+                }
+                return r;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+namespace MiraTra.Resources
+{
+    public partial class modifParamForm : Form
+    {
+        public modifParamForm()
+        {
+            InitializeComponent();
+        }
+
+        public static InputBoxResult Show(string name, double value)
+        {
+            using (modifParamForm f = new modifParamForm())
+            {
+                f.labelName.Text = name;
+                f.textBoxValue.Text = value.ToString();
+                InputBoxResult r = new InputBoxResult();
+                r.OK = f.ShowDialog() == DialogResult.OK;
+                r.Text = f.textBoxValue.Text;
+                return r;
+            }
+        }
+    }
+}
