@@ -1,5 +1,6 @@
 // Stand-in for Emgu CV's Image<TColor, TDepth>: 8-bit Bgr or Gray pictures held in an OpenCvSharp Mat,
-// with the members MiraTra and FaceLibrary call. Files are read and written through .NET streams.
+// with the members MiraTra and FaceLibrary call. Files are read and written through .NET streams and
+// System.Drawing, whose JPEG library would clash with OpenCV's own in one process; the two trade BMP.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -23,26 +24,25 @@ namespace Emgu.CV
         }
 
         public Image(string fileName)
-            : this(Decode(File.ReadAllBytes(fileName)))
         {
-            if (mat.Empty())
+            using (Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName))))
             {
-                throw new ArgumentException("Not a picture: " + fileName);
+                mat = FromBitmap(bitmap);
             }
         }
 
         public Image(Bitmap bitmap)
         {
-            using (MemoryStream ms = new MemoryStream())
-            {
-                bitmap.Save(ms, ImageFormat.Png);
-                mat = Decode(ms.ToArray());
-            }
+            mat = FromBitmap(bitmap);
         }
 
-        private static Mat Decode(byte[] data)
+        private static Mat FromBitmap(Bitmap bitmap)
         {
-            return Cv2.ImDecode(data, typeof(TColor) == typeof(Gray) ? ImreadModes.Grayscale : ImreadModes.Color);
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bitmap.Save(ms, ImageFormat.Bmp);
+                return Cv2.ImDecode(ms.ToArray(), typeof(TColor) == typeof(Gray) ? ImreadModes.Grayscale : ImreadModes.Color);
+            }
         }
 
         // the region of interest, clipped to the image; Rectangle.Empty is the whole image
@@ -112,10 +112,15 @@ namespace Emgu.CV
             return Math.Max(0, Math.Min(255, value));
         }
 
-        // the format follows the file's extension
+        // the format follows the file's extension: png, bmp, else jpeg
         public void Save(string fileName)
         {
-            File.WriteAllBytes(fileName, View.ToBytes(Path.GetExtension(fileName)));
+            string ext = Path.GetExtension(fileName).ToLowerInvariant();
+            using (Bitmap bitmap = ToBitmap())
+            using (FileStream fs = File.Create(fileName))
+            {
+                bitmap.Save(fs, ext == ".png" ? ImageFormat.Png : ext == ".bmp" ? ImageFormat.Bmp : ImageFormat.Jpeg);
+            }
         }
 
         public Image<TColor, TDepth> Resize(double scale, INTER interpolationType)
