@@ -8,7 +8,7 @@ namespace MiraTra
     // The users and their face pictures, kept in a DataSet written to an XML file beside the pictures.
     public class SoldevexDB
     {
-        private const string DB_FILE = "Data\\SoldevexDB.xml";
+        private static readonly string DB_FILE = Path.Combine("Data", "SoldevexDB.xml");
 
         private static SoldevexDB db;
         private DataSet data = new DataSet("SoldevexDB");
