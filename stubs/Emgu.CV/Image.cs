@@ -161,12 +161,13 @@ namespace Emgu.CV
                 KeyPoint[] points;
                 surf.DetectAndCompute(View, null, out points, descriptors);
                 SURFFeature[] features = new SURFFeature[points.Length];
+                int cols = descriptors.Cols;
                 for (int i = 0; i < points.Length; i++)
                 {
                     features[i] = new SURFFeature();
                     features[i].Point.pt = new PointF(points[i].Pt.X, points[i].Pt.Y);
-                    features[i].Descriptor = new float[descriptors.Cols];
-                    for (int j = 0; j < descriptors.Cols; j++)
+                    features[i].Descriptor = new float[cols];
+                    for (int j = 0; j < cols; j++)
                     {
                         features[i].Descriptor[j] = descriptors.At<float>(i, j);
                     }
