@@ -169,15 +169,28 @@ namespace MiraTra
                             image_frame.ROI = faces_frame[0].rect;
                             // Copy takes only the ROI. The ROI must be cleared before the full
                             // frame is drawn and shown, or the live view would show just the face.
+                            // The last tick's face and pictures are released as they are replaced.
+                            if (visage_frame != null)
+                            {
+                                visage_frame.Dispose();
+                            }
                             visage_frame = image_frame.Copy();
 
                             image_frame.ROI = Rectangle.Empty;
 
+                            if (pictureBoxEFace.Image != null)
+                            {
+                                pictureBoxEFace.Image.Dispose();
+                            }
                             pictureBoxEFace.Image = visage_frame.ToBitmap();
 
                             // The rectangle is drawn after the copy so it does not appear in the
                             // extracted face.
                             image_frame.Draw(faces_frame[0].rect, new Bgr(Double.MaxValue, Double.MaxValue, 0), 3);
+                        }
+                        if (pictureBoxLView.Image != null)
+                        {
+                            pictureBoxLView.Image.Dispose();
                         }
                         pictureBoxLView.Image = image_frame.ToBitmap();
                     }
@@ -227,6 +240,8 @@ namespace MiraTra
 
         private void select_user(bool readOnly)
         {
+            reset();
+
             InputBoxResult result = UserSelectionForm.Show(readOnly);
 
             if (result.OK && result.Text != "")
@@ -243,9 +258,9 @@ namespace MiraTra
             {
                 richTextBoxResult.ScrollToCaret();
                 richTextBoxResult.AppendText("#ERROR#\n");
+                // no user was chosen, so nothing is captured for the last one
+                testModeToolStripMenuItem_Click(null, null);
             }
-
-            reset();
         }
 
         private void reset()
@@ -288,8 +303,8 @@ namespace MiraTra
         {
             if(visage_frame != null)
             {
-                // capture_frame refers to the same image as visage_frame. Later ticks replace
-                // visage_frame with a new copy and leave this one alone.
+                // capture_frame refers to the same image as visage_frame. The next tick disposes
+                // it, so it is used within this click only.
                 capture_frame = visage_frame;
                 
                 // enroll mode
@@ -299,7 +314,7 @@ namespace MiraTra
                     pictureBoxResult.Image = capture_frame.ToBitmap();
 
                     // save it in db
-                    string path = "Data\\" + DateTime.Now.ToString("yyyyddMMHHmmss") + ".jpg";
+                    string path = "Data\\" + DateTime.Now.ToString("yyyyddMMHHmmssfff") + ".jpg";
                     int quality = FaceRecognition.computeQualityRGBSURF(capture_frame);
 
                     // With the default threshold of 40, quality must exceed 120, and exactly 120
@@ -396,6 +411,7 @@ namespace MiraTra
 
                                 //find matches  
                                 score = FaceRecognition.computeRGBSURF(capture_frame, refImg, ratio);
+                                refImg.Dispose();
 
                                 // check if score is max
                                 if (score > max)
@@ -467,6 +483,11 @@ namespace MiraTra
         {
             // retrieve reference face
             string refPath = faceDB.getFileData(user_id);
+            // with no user chosen, or none with a picture, there is nothing to show
+            if (refPath == null)
+            {
+                return;
+            }
             Image<Bgr, byte> refImg = new Image<Bgr, byte>(refPath);
 
             // show it
@@ -494,7 +515,7 @@ namespace MiraTra
                 // The picture is not face-detected. The quality check runs on the whole image, and
                 // the file is stored against the id chosen in the dialog, not user_id.
                 Image<Bgr, byte> img = new Image<Bgr, byte>(result.File);
-                string path = "Data\\" + DateTime.Now.ToString("yyyyddMMHHmmss") + ".jpg";
+                string path = "Data\\" + DateTime.Now.ToString("yyyyddMMHHmmssfff") + ".jpg";
                 int quality = FaceRecognition.computeQualityRGBSURF(img);
                 if (quality > (threshold * 3))
                 {

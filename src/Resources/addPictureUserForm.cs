@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace MiraTra.Resources
@@ -28,6 +29,8 @@ namespace MiraTra.Resources
             {
                 InputBoxResult r = f.run(readOnly);
                 r.File = f.textBoxFile.Text;
+                // without a picture file there is nobody to add
+                r.OK = r.OK && File.Exists(r.File);
                 // the user is registered here; the picture is stored against this id
                 if (r.OK && r.Text != "")
                 {

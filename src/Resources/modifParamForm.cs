@@ -16,7 +16,9 @@ namespace MiraTra.Resources
                 f.labelName.Text = name;
                 f.textBoxValue.Text = value.ToString();
                 InputBoxResult r = new InputBoxResult();
-                r.OK = f.ShowDialog() == DialogResult.OK;
+                // a value that is not a number changes nothing
+                double number;
+                r.OK = f.ShowDialog() == DialogResult.OK && double.TryParse(f.textBoxValue.Text, out number);
                 r.Text = f.textBoxValue.Text;
                 return r;
             }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.CvEnum;
@@ -96,11 +95,9 @@ namespace MiraTra.Tests
             Seen.Clear();
         }
 
-        // a button, or a menu item named without "ToolStripMenuItem"; pictures are named by the time
-        // to the second, so the click waits until a new one would not take an existing name
+        // a button, or a menu item named without "ToolStripMenuItem"
         public void Click(string name)
         {
-            while (File.Exists("Data/" + DateTime.Now.ToString("yyyyddMMHHmmss") + ".jpg")) Thread.Sleep(20);
             object o = Get<object>(F, name.StartsWith("button") || name.StartsWith("toolStrip") ? name : name + "ToolStripMenuItem");
             if (o is Button) ((Button)o).PerformClick(); else ((ToolStripItem)o).PerformClick();
         }
@@ -144,6 +141,11 @@ namespace MiraTra.Tests
             Show();
             Click("toolStripMenuItem" + (n + 2));
             Click("buttonActivate");
+            Frame();
+        }
+
+        public void Frame()
+        {
             typeof(SoldevexForm).GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, new object[] { null, null });
         }
 

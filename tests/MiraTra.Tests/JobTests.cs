@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -76,6 +77,13 @@ namespace MiraTra.Tests
             Color cyan = Color.FromArgb(0, 255, 255);
             Assert.Equal(2768, Count(view, cyan)); // a 5 px line on the 140 px box's edge
             Assert.Equal(0, Count(Pic("EFace"), cyan));
+            // the next frame releases this one's face and pictures
+            Image<Bgr, byte> face = Get<Image<Bgr, byte>>(F, "visage_frame");
+            Image faceView = Pic("EFace");
+            Frame();
+            Assert.True(Get<OpenCvSharp.Mat>(face, "mat").IsDisposed);
+            Assert.Throws<ArgumentException>(delegate { return view.Width; });
+            Assert.Throws<ArgumentException>(delegate { return faceView.Width; });
             Click("activateCamera");
             Assert.Equal("Activate cameraFalse", button.Text + menu.Checked);
             Assert.True(Pic("LView") == null && Pic("EFace") == null);
@@ -100,7 +108,7 @@ namespace MiraTra.Tests
             Live(0);
             Mode("enroll", "Ann");
             Click("buttonCapture");
-            Assert.Matches("^Quality: 1[3-9]\\d\nFace \\d{14} acquired\n$", Res());
+            Assert.Matches("^User name : Ann\nQuality: 1[3-9]\\d\nFace \\d{14} acquired\n$", Res());
             Assert.Equal(1, Jpgs());
             Assert.Equal("Ann", SoldevexDB.getDB().getUsers()[1L]);
             F.threshold = 100;
@@ -109,8 +117,9 @@ namespace MiraTra.Tests
             Assert.Equal(1, Jpgs());
             Answer<UserSelectionForm>(false, "comboBoxUser", "Bob");
             Click("enrollMode");
-            Assert.StartsWith("User: Ann|", Bar());
-            Assert.Equal("", Res());
+            Assert.StartsWith("User: Ann| Working mode : Test|", Bar());
+            Assert.False(Get<Button>(F, "buttonCapture").Enabled);
+            Assert.Equal("#ERROR#\n", Res());
         }
 
         [Fact]
@@ -161,8 +170,10 @@ namespace MiraTra.Tests
             Assert.Equal(1, Jpgs());
             Assert.Equal("Oth", SoldevexDB.getDB().getUsers()[1L]);
             Answer<addPictureUserForm>(false, "comboBoxUser", "Bob");
+            Answer<addPictureUserForm>(true, "comboBoxUser", "Bob"); // no picture chosen
             Click("addUserFromPicture");
-            Assert.EndsWith("acquired\n#ERROR#\n", Res());
+            Click("addUserFromPicture");
+            Assert.EndsWith("acquired\n#ERROR#\n#ERROR#\n", Res());
         }
 
         [Fact]
@@ -174,13 +185,15 @@ namespace MiraTra.Tests
             Click("deleteUser");
             Assert.Empty(SoldevexDB.getDB().getUsers());
             Assert.StartsWith("User: | Working mode : Test|", Bar());
-            Assert.Equal("User deleted.\n", Res());
+            Assert.Equal("User name : Oth\nUser deleted.\n", Res());
         }
 
         [Fact]
         public void J12_ShowFaceReference()
         {
             Show();
+            Click("showFaceReference"); // no user yet: nothing to show
+            Assert.Null(Pic("Result"));
             AddOther("Oth");
             Mode("enroll", "Oth");
             Click("showFaceReference");
@@ -193,6 +206,8 @@ namespace MiraTra.Tests
             Show();
             Answer<modifParamForm>(true, "textBoxValue", "0.6");
             Answer<modifParamForm>(false, "textBoxValue", "0.3");
+            Answer<modifParamForm>(true, "textBoxValue", "");
+            Click("ratio");
             Click("ratio");
             Click("ratio");
             Assert.Equal("Ratio|0.8|OK|Cancel|", Seen[0]);
