@@ -21,9 +21,9 @@ namespace MiraTra
             this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cameraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.camera0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.camera1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.camera2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activateCameraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.executionModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.testModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -109,33 +109,33 @@ namespace MiraTra
             // cameraToolStripMenuItem
             // 
             this.cameraToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4});
+            this.camera0ToolStripMenuItem,
+            this.camera1ToolStripMenuItem,
+            this.camera2ToolStripMenuItem});
             this.cameraToolStripMenuItem.Name = "cameraToolStripMenuItem";
             this.cameraToolStripMenuItem.Size = new System.Drawing.Size(159, 22);
             this.cameraToolStripMenuItem.Text = "Camera";
             // 
-            // toolStripMenuItem2
+            // camera0ToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(80, 22);
-            this.toolStripMenuItem2.Text = "0";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.camera0ToolStripMenuItem.Name = "camera0ToolStripMenuItem";
+            this.camera0ToolStripMenuItem.Size = new System.Drawing.Size(80, 22);
+            this.camera0ToolStripMenuItem.Text = "0";
+            this.camera0ToolStripMenuItem.Click += new System.EventHandler(this.camera0ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // camera1ToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(80, 22);
-            this.toolStripMenuItem3.Text = "1";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.camera1ToolStripMenuItem.Name = "camera1ToolStripMenuItem";
+            this.camera1ToolStripMenuItem.Size = new System.Drawing.Size(80, 22);
+            this.camera1ToolStripMenuItem.Text = "1";
+            this.camera1ToolStripMenuItem.Click += new System.EventHandler(this.camera1ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // camera2ToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(80, 22);
-            this.toolStripMenuItem4.Text = "2";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.camera2ToolStripMenuItem.Name = "camera2ToolStripMenuItem";
+            this.camera2ToolStripMenuItem.Size = new System.Drawing.Size(80, 22);
+            this.camera2ToolStripMenuItem.Text = "2";
+            this.camera2ToolStripMenuItem.Click += new System.EventHandler(this.camera2ToolStripMenuItem_Click);
             // 
             // activateCameraToolStripMenuItem
             // 
@@ -462,9 +462,9 @@ namespace MiraTra
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUser;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusThreshold;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusRatio;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem camera0ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem camera1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem camera2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem usersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteUserToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showFaceReferenceToolStripMenuItem;

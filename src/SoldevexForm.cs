@@ -442,19 +442,19 @@ namespace MiraTra
             }
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void camera0ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The camera index is read only when the camera is next activated. A running capture
             // keeps its device.
             id_webcam = 0;
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void camera1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             id_webcam = 1;
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void camera2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             id_webcam = 2;
         }

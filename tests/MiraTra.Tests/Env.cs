@@ -98,7 +98,7 @@ namespace MiraTra.Tests
         // a button, or a menu item named without "ToolStripMenuItem"
         public void Click(string name)
         {
-            object o = Get<object>(F, name.StartsWith("button") || name.StartsWith("toolStrip") ? name : name + "ToolStripMenuItem");
+            object o = Get<object>(F, name.StartsWith("button") ? name : name + "ToolStripMenuItem");
             if (o is Button) ((Button)o).PerformClick(); else ((ToolStripItem)o).PerformClick();
         }
 
@@ -139,7 +139,7 @@ namespace MiraTra.Tests
         {
             Cam(n);
             Show();
-            Click("toolStripMenuItem" + (n + 2));
+            Click("camera" + n);
             Click("buttonActivate");
             Frame();
         }

@@ -87,7 +87,7 @@ namespace MiraTra.Tests
             Click("activateCamera");
             Assert.Equal("Activate cameraFalse", button.Text + menu.Checked);
             Assert.True(Pic("LView") == null && Pic("EFace") == null);
-            Click("toolStripMenuItem4"); // camera 2 has no pictures
+            Click("camera2"); // camera 2 has no pictures
             Click("buttonActivate");
             Assert.Equal("Activate cameraFalseFalse", button.Text + menu.Checked + Get<Timer>(F, "timer").Enabled);
         }
