@@ -355,19 +355,18 @@ namespace MiraTra
                             // px reference and a 100 px capture give 2.0, and the capture becomes
                             // 200 px high. Resize returns a new image, so visage_frame is not
                             // changed.
-                            float ratio = ((float)refImg.Height / (float)capture_frame.Height); //calcul du ratio
-                            capture_frame = capture_frame.Resize(ratio, INTER.CV_INTER_AREA);
+                            float scale = (float)refImg.Height / capture_frame.Height; //calcul du ratio
+                            capture_frame = capture_frame.Resize(scale, INTER.CV_INTER_AREA);
                         }
                         else
                         {
-                            float ratio =  ((float)capture_frame.Height / (float)refImg.Height); //calcul du ratio
-                            refImg = refImg.Resize(ratio, INTER.CV_INTER_AREA);
+                            float scale = (float)capture_frame.Height / refImg.Height; //calcul du ratio
+                            refImg = refImg.Resize(scale, INTER.CV_INTER_AREA);
                         }
 
                             Image<Bgr, Byte> ImageMatching = refImg.ConcateHorizontal(capture_frame);
-                            // This ratio is the matching property, not the scale factor above,
-                            // because that local exists only inside the if/else. ImageMatching is
-                            // passed by ref so the call can update it before it is shown.
+                            // ImageMatching is passed by ref so the call can update it before it
+                            // is shown.
                             int num_matches = FaceRecognition.computeRGBSURF(capture_frame, refImg, ratio, ref ImageMatching);
 
                         richTextBoxResult.AppendText("Score = " + num_matches + "\n");
