@@ -55,7 +55,7 @@ namespace MiraTra
             this.pictureBoxResult = new System.Windows.Forms.PictureBox();
             this.richTextBoxResult = new System.Windows.Forms.RichTextBox();
             this.pictureBoxLogo = new System.Windows.Forms.PictureBox();
-            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.groupBoxLView.SuspendLayout();
@@ -391,10 +391,10 @@ namespace MiraTra
             this.pictureBoxLogo.TabIndex = 2;
             this.pictureBoxLogo.TabStop = false;
             // 
-            // notifyIcon1
+            // notifyIcon
             // 
-            this.notifyIcon1.Text = "notifyIcon1";
-            this.notifyIcon1.Visible = true;
+            this.notifyIcon.Text = "notifyIcon1";
+            this.notifyIcon.Visible = true;
             // 
             // SoldevexForm
             // 
@@ -472,6 +472,6 @@ namespace MiraTra
         private System.Windows.Forms.ToolStripMenuItem thresholdToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem identifyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addUserFromPictureToolStripMenuItem;
-        private System.Windows.Forms.NotifyIcon notifyIcon1;
+        private System.Windows.Forms.NotifyIcon notifyIcon;
     }
 }
